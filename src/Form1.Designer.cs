@@ -9,6 +9,8 @@ namespace uptodatedl
             if (disposing && (components != null))
             {
                 components.Dispose();
+                // Out of statusStrip1 after a run, so nothing else disposes it.
+                toolStripProgressBar1.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -1045,8 +1045,9 @@ namespace uptodatedl
                 try
                 {
                     cur.fileSize = client.ResponseHeaders["Content-Length"];                                                
+                    if (cur.fileSize == null) { cur.fileSize = "---"; }
                 }
-                catch { cur.fileSize = "---"; if (cur.fileSize == null) { cur.fileSize = "---"; } }                
+                catch { cur.fileSize = "---"; }                
 
                 Global.usList[item.usListIndex] = cur;
 
