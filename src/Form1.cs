@@ -785,8 +785,8 @@ namespace uptodatedl
 
                     Global.usList.RemoveAt(idx); 
                 }
-                listViewOut();
             }            
+            listViewOut();
         }
 
         private void downloadSelectedMainMenu_Click(object sender, EventArgs e)
