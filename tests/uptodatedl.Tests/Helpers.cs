@@ -11,8 +11,6 @@ using System.Windows.Forms;
 using uptodatedl.Properties;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace uptodatedl.Tests
 {
     /// <summary>Files served from 127.0.0.1; a handler per path, each request on its own thread.</summary>
@@ -57,19 +55,21 @@ namespace uptodatedl.Tests
             catch { }
         }
 
-        /// <summary>Serves bytes with a date; slow sends the first part, then waits before the rest.</summary>
-        public void File(string path, byte[] data, DateTime lastModified, string type = "application/octet-stream", bool slow = false)
+        /// <summary>Serves bytes with a date, in four parts with a pause after each when slow is set.</summary>
+        public void File(string path, byte[] data, DateTime lastModified, string type = "application/octet-stream", int slow = 0, bool chunked = false)
         {
             Routes[path] = ctx =>
             {
                 ctx.Response.ContentType = type;
                 ctx.Response.Headers["Last-Modified"] = lastModified.ToUniversalTime().ToString("r");
-                ctx.Response.ContentLength64 = data.Length;
-                int first = slow ? data.Length / 4 : data.Length;
-                ctx.Response.OutputStream.Write(data, 0, first);
-                ctx.Response.OutputStream.Flush();
-                if (slow) Thread.Sleep(700);
-                ctx.Response.OutputStream.Write(data, first, data.Length - first);
+                if (chunked) ctx.Response.SendChunked = true; else ctx.Response.ContentLength64 = data.Length;
+                int part = slow > 0 ? (data.Length + 3) / 4 : data.Length;
+                for (int pos = 0; pos < data.Length; pos += part)
+                {
+                    ctx.Response.OutputStream.Write(data, pos, Math.Min(part, data.Length - pos));
+                    ctx.Response.OutputStream.Flush();
+                    Thread.Sleep(slow);
+                }
             };
         }
 
@@ -79,25 +79,37 @@ namespace uptodatedl.Tests
         }
     }
 
-    /// <summary>Answers message boxes from a timer while a modal loop runs, and records their text.</summary>
-    public sealed class MessageBoxAnswer : IDisposable
+    /// <summary>Acts once on each form of the given type that shows up, from a timer that runs in modal loops too.</summary>
+    public sealed class OnDialog : IDisposable
     {
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        private readonly HashSet<Form> done = new HashSet<Form>();
         public readonly List<string> Texts = new List<string>();
 
-        public MessageBoxAnswer(string button = "OK")
+        public OnDialog(string typeName, Action<Form> act)
         {
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == typeName && f.Visible).ToList())
                 {
-                    if (form.GetType().Name != "MessageBoxForm") continue;
-                    Texts.Add(form.Text + ": " + Ui.Field(form, "msgbox_text"));
-                    var answer = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
-                    if (answer != null) answer.PerformClick(); else form.Close();
+                    if (!done.Add(form)) continue;
+                    Texts.Add(form.Text);
+                    act(form);
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>Clicks the named button of every message box and records its text.</summary>
+        public static OnDialog MessageBox(string button = "OK")
+        {
+            OnDialog dialog = null;
+            dialog = new OnDialog("MessageBoxForm", form =>
+            {
+                dialog.Texts.Add(Ui.Get<string>(form, "msgbox_text"));
+                Ui.Get<Button[]>(form, "buttons").First(b => b != null && b.Text.Replace("&", "") == button).PerformClick();
+            });
+            return dialog;
         }
 
         public void Dispose()
@@ -166,8 +178,10 @@ namespace uptodatedl.Tests
         public static string Fresh()
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            // No saved file: every setting back to its default instance, as on a first start.
-            System.IO.File.Delete(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath);
+            // No saved file (Mono's provider keeps it at UserLocalFullPath): every setting back to
+            // its default instance, as on a first start.
+            var provider = typeof(SettingsProvider).Assembly.GetType("System.Configuration.CustomizableFileSettingsProvider");
+            File.Delete((string)provider.GetProperty("UserLocalFullPath", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null));
             Settings.Default.Reload();
             Global.usList.Clear();
             Global.listviewInfoType = listviewInfoEnum.directUrl;
