@@ -67,8 +67,9 @@ namespace uptodatedl.Tests
                     Type(dialog, "textBoxFileName", "tool.exe");
                     Ok(dialog);
                     Assert.Equal(DialogResult.OK, dialog.DialogResult);
-                    Assert.Equal("setup.exe", dialog.dataReturn.fileNameOrig);
-                    Assert.Equal("tool.exe", dialog.dataReturn.fileName);
+                    var added = dialog.dataReturn;
+                    Assert.Equal("setup.exe", added.fileNameOrig);
+                    Assert.Equal("tool.exe", added.fileName);
                 }
                 form.Close();
             }
