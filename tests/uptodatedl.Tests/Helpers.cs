@@ -132,19 +132,12 @@ namespace uptodatedl.Tests
 
         public static object Call(object obj, string name, params object[] args)
         {
-            var type = obj as Type ?? obj.GetType();
-            var method = type.GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
-            return method.Invoke(obj is Type ? null : obj, args);
+            return obj.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, args);
         }
 
         public static void Click(object form, string menu)
         {
             Get<ToolStripItem>(form, menu).PerformClick();
-        }
-
-        public static void Pump(int ms)
-        {
-            WaitFor(() => false, ms);
         }
 
         public static bool WaitFor(Func<bool> condition, int ms = 15000)
@@ -210,7 +203,7 @@ namespace uptodatedl.Tests
         {
             var form = new Form1();
             form.Show();
-            Pump(200);
+            WaitFor(() => false, 200);
             return form;
         }
     }
