@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using uptodatedl.Properties;
 using Xunit;
 
@@ -30,6 +31,14 @@ namespace uptodatedl.Tests
             Assert.Equal("3 items (2/1)", Ui.Status(form));
             Assert.False(Global.usList.Single(x => x.fileName == "a.bin").enabled);
             form.Close();
+        }
+
+        [Fact]
+        public void AboutVersionHasNoCommitId()
+        {
+            // Application.ProductVersion, shown in About, is the program's informational version.
+            var version = typeof(Form1).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
+            Assert.Equal("1.0.0", version);
         }
     }
 }
