@@ -1158,7 +1158,7 @@ namespace uptodatedl
             // With an empty label, the separator is dropped.
             if (oldLabel == "") { midLabel = "Copy Files: "; }
             // max counts copy rules and counter counts files actually copied. The gap shows as
-            // Skipped when a folder or source file is missing.
+            // Skipped when a folder or source file is missing or the copy fails.
             int max = Properties.Settings.Default.copyFileName.Count;
             int counter = 0;
             foreach (var item in Global.usList)
@@ -1191,6 +1191,12 @@ namespace uptodatedl
                         rol += circle;
                         // Up to 8 dots are shown, then the dots start over.
                         if (rol.Length > 8) { rol = ""; }
+                    }
+                    // A failed copy shows its error and counts as skipped.
+                    if (task.IsFaulted)
+                    {
+                        MessageBox.Show(task.Exception.InnerException.Message, Application.ProductName + " - Error");
+                        continue;
                     }
                     counter++;
                 }

@@ -200,6 +200,16 @@ namespace uptodatedl.Tests
             Assert.Equal("data", File.ReadAllText(Path.Combine(target, "a.bin")));
             Assert.Equal("Copy Files: 1 / 1", Ui.Status(form));
 
+            // A copy that fails, here onto a folder in the file's place, shows its error and counts as skipped.
+            File.Delete(Path.Combine(target, "a.bin"));
+            Directory.CreateDirectory(Path.Combine(target, "a.bin", "a.bin"));
+            using (var box = OnDialog.MessageBox())
+            {
+                Ui.Click(form, "startCopyFilesMainMenu");
+                Assert.EndsWith(" - Error", box.Texts[0]);
+            }
+            Assert.Equal("Copy Files: 1 / 0  Skipped: 1", Ui.Status(form));
+
             using (OnDialog.MessageBox("Yes"))
             {
                 Ui.Click(form, "deleteCopyFoldersMainMenu");
