@@ -668,21 +668,8 @@ namespace uptodatedl
                 Font font = listView.Font;
                 Brush brush = new SolidBrush(addGreyLevel(getForeColor(), 30));
 
-                // step: header column location
-                PointF point = new PointF(0, 0);
-
-                int tempWidth = 0;
-                // The text x position is the sum of the widths of all earlier columns. For widths
-                // 100 and 120, column 2 starts at x = 220. Horizontal scrolling is not taken into
-                // account.
-                if (colIndex > 0)
-                {
-                    for (int x = 1; x <= colIndex; x++)
-                    {
-                        tempWidth += listView.Columns[x - 1].Width;
-                    }
-                }
-                point = new PointF(tempWidth, 0);
+                // step: header column location, which follows horizontal scrolling and column order
+                PointF point = new PointF(e.Bounds.X, e.Bounds.Y);
 
                 e.Graphics.DrawString(colText, font, brush, point);
 

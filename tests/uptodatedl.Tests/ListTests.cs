@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -274,6 +275,18 @@ namespace uptodatedl.Tests
             Assert.True(Settings.Default.darkTheme);
             Assert.Equal(Theme.backColorDark, form.BackColor);
             Assert.Equal(Theme.foreColorDark, Ui.List(form).ForeColor);
+
+            // Header text is drawn in the cell bounds the list hands over, which move when it scrolls.
+            var list = Ui.List(form);
+            using (var bitmap = new Bitmap(400, 30))
+            using (var graphics = Graphics.FromImage(bitmap))
+            {
+                Ui.Call(list, "OnDrawColumnHeader", new DrawListViewColumnHeaderEventArgs(graphics, new Rectangle(10, 0, 300, 30), 1,
+                    list.Columns[1], ListViewItemStates.Default, list.ForeColor, list.BackColor, list.Font));
+                Color fill = bitmap.GetPixel(309, 29);
+                int textLeft = Enumerable.Range(0, 400).First(x => Enumerable.Range(0, 30).Any(y => bitmap.GetPixel(x, y) != fill && bitmap.GetPixel(x, y).A > 0));
+                Assert.InRange(textLeft, 10, 20);
+            }
 
             Ui.Click(form, "tsbChangeTheme");
             Assert.False(Settings.Default.darkTheme);
