@@ -51,13 +51,15 @@ namespace uptodatedl
                 e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
                 Rectangle r = new Rectangle(e.ImageRectangle.Location, e.ImageRectangle.Size);
                 r.Inflate(-2, -3);
-                e.Graphics.DrawLines(new Pen(Color.White, 2),
+                Pen pen = new Pen(Color.White, 2);
+                e.Graphics.DrawLines(pen,
                                      new Point[]
                                      {
                                         new Point(r.Left, r.Bottom - r.Height / 2),
                                         new Point(r.Left + r.Width / 3, r.Bottom),
                                         new Point(r.Right, r.Top)
                                      });
+                pen.Dispose();
             }
         }
 
@@ -660,7 +662,10 @@ namespace uptodatedl
                 ListView listView = (ListView)sender;
                 // Header cells are filled 40 levels lighter than the background, and the text is
                 // 30 levels lighter than the text colour.
-                e.Graphics.FillRectangle(new SolidBrush(addGreyLevel(getBackColor(), 40)), e.Bounds);
+                using (Brush back = new SolidBrush(addGreyLevel(getBackColor(), 40)))
+                {
+                    e.Graphics.FillRectangle(back, e.Bounds);
+                }
 
                 // col name
                 int colIndex = e.Header.Index;
@@ -672,6 +677,7 @@ namespace uptodatedl
                 PointF point = new PointF(e.Bounds.X, e.Bounds.Y);
 
                 e.Graphics.DrawString(colText, font, brush, point);
+                brush.Dispose();
 
                 // Outside from listview backcolor
                 listviewOutBackColor(listView);
@@ -727,12 +733,20 @@ namespace uptodatedl
                 //graphix
                 IntPtr dc = GetDC(handle);
                 // The Graphics is disposed before ReleaseDC so the DC is not released while still
-                // in use. Each GetDC has to be matched by one ReleaseDC.
-                Graphics graphics = Graphics.FromHdc(dc);
-                graphics.FillRectangle(new SolidBrush(getBackColor()), rect);
-                graphics.Dispose();
-                // release
-                ReleaseDC(handle, dc);
+                // in use. Each GetDC has to be matched by one ReleaseDC, also when the fill throws.
+                try
+                {
+                    using (Graphics graphics = Graphics.FromHdc(dc))
+                    using (Brush brush = new SolidBrush(getBackColor()))
+                    {
+                        graphics.FillRectangle(brush, rect);
+                    }
+                }
+                finally
+                {
+                    // release
+                    ReleaseDC(handle, dc);
+                }
             }
             catch { }
         }
