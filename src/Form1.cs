@@ -2086,8 +2086,10 @@ namespace uptodatedl
         {
             try
             {
-                var frm = new FormAddEditCopy(((ToolStripMenuItem)sender).Tag.ToString());
-                frm.ShowDialog();
+                using (var frm = new FormAddEditCopy(((ToolStripMenuItem)sender).Tag.ToString()))
+                {
+                    frm.ShowDialog();
+                }
                 listViewOut();
             }
             catch (Exception ex)
