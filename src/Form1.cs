@@ -49,11 +49,11 @@ namespace uptodatedl
             projectMainMenu.Text = Application.ProductName;
             versionMainMenu.Text = "Version: " + Application.ProductVersion;
 
-            startStopMainMenu.Text = "Start";
+            startStopMainMenu.Text = Global.startDownload;
             firefoxDownloadMainMenu.Visible = false;
             netGraphMainMenu.Visible = false;
 
-            timer1.Interval = 200;
+            timer1.Interval = Global.timerInterval;
 
             tsbStartStop.Image = Properties.Resources.start48;
 
@@ -73,7 +73,7 @@ namespace uptodatedl
             loadSettings();
             // Without raising this, parallel downloads to one host would be held to the default
             // connection limit.
-            ServicePointManager.DefaultConnectionLimit = 15;
+            ServicePointManager.DefaultConnectionLimit = Global.ConnectionLimit;
 
             //load image list for listview
             imageList1.Images.Add(Properties.Resources.red);
@@ -528,12 +528,12 @@ namespace uptodatedl
             RefererCtxMenu.Text = "Referrer: " + Global.usList[index].referer;
             string dlUrl = Global.usList[index].fileUrl;
             string directUrl = Global.usList[index].fileDirectUrl;
-            downloadUrlCtxMenu.Text = "URL: " + textShort(dlUrl, 70);
+            downloadUrlCtxMenu.Text = "URL: " + textShort(dlUrl, Global.maxMenuChar);
             // The direct URL line appears only when it differs from the entered URL.
             if (dlUrl != directUrl)
             {
                 redirectUrlCtxMenu.Visible = true;
-                redirectUrlCtxMenu.Text = "Direct URL: " + textShort(directUrl, 70);
+                redirectUrlCtxMenu.Text = "Direct URL: " + textShort(directUrl, Global.maxMenuChar);
             }
             else
             {
@@ -565,7 +565,7 @@ namespace uptodatedl
                 {
                      // A size that isn't a number, such as "---", throws, and the VirusTotal entry
                      // stays hidden.
-                     if (Convert.ToInt64(Global.usList[index].fileSize) < 576716800) //batas VirusTotal
+                     if (Convert.ToInt64(Global.usList[index].fileSize) < Global.vtMaxFileSize) //batas VirusTotal
                      {
                          virusTotalCtxMenu.Visible = true;
                      }
@@ -607,7 +607,7 @@ namespace uptodatedl
             else fileDateCtxMenu.Visible = false;
 
             //bookmark menu
-            if (Global.usList[index].bookmark == "---") //if no bookmark
+            if (Global.usList[index].bookmark == Global.urlStructStringInit) //if no bookmark
             {
                 addEditBookmarkCtxMenu.Text = "Add Bookmark";
             }
@@ -617,7 +617,7 @@ namespace uptodatedl
             }
 
             //start bookmark
-            if (Global.usList[index].bookmark == "---")
+            if (Global.usList[index].bookmark == Global.urlStructStringInit)
             {
                 startBookmarkCtxMenu.Visible = false;
                 checkBookmarkCtxMenu.Visible = false;
@@ -625,7 +625,7 @@ namespace uptodatedl
             else
             {
                 startBookmarkCtxMenu.Visible = true;
-                startBookmarkCtxMenu.Text = "Start Bookmark: " + textShort(Global.usList[index].bookmark, 70);
+                startBookmarkCtxMenu.Text = "Start Bookmark: " + textShort(Global.usList[index].bookmark, Global.maxMenuChar);
                 checkBookmarkCtxMenu.Visible = true;
                 checkBookmarkCtxMenu.Checked = Global.usList[index].checkBookmark;
             }
@@ -654,7 +654,7 @@ namespace uptodatedl
                 }
                 else
                 {
-                    string copyFolder = textShort(Properties.Settings.Default.copyFolder[existId], 70);
+                    string copyFolder = textShort(Properties.Settings.Default.copyFolder[existId], Global.maxMenuChar);
                     addEditCopyItemMenu.Text = "Copy to: " + copyFolder;
                 }
             }
@@ -794,7 +794,7 @@ namespace uptodatedl
             // One handler serves both Start/Stop and Download. The "Stop" text means a run is
             // active, so only the cancel flag is set, and each progress event then cancels its
             // client.
-            if (startStopMainMenu.Text == "Stop")
+            if (startStopMainMenu.Text == Global.stopDownload)
             {
                 Global.isCancel = true;
                 return;
@@ -829,7 +829,7 @@ namespace uptodatedl
                 }
 
 
-                startStopMainMenu.Text = "Stop";
+                startStopMainMenu.Text = Global.stopDownload;
                 tsbStartStop.Image = Properties.Resources.stop48;
                 Global.isCancel = false;
                 // The label is removed and added back so it sits after the progress bar.
@@ -905,7 +905,7 @@ namespace uptodatedl
                     var url = new Uri(item.fileDirectUrl);
 
                     //download code
-                    client.DownloadFileAsync(url, fileNameFull + ".utd", itemIndex);
+                    client.DownloadFileAsync(url, fileNameFull + Global.fragmentExt, itemIndex);
                 }
 
                 Global.parallelDlActual++;
@@ -963,12 +963,12 @@ namespace uptodatedl
                     }
                     catch { }
 
-                    listView1.Items[item.listViewIndex].SubItems[1].Text = "Up to date";
+                    listView1.Items[item.listViewIndex].SubItems[1].Text = Global.upToDateText;
                     listView1.Items[item.listViewIndex].ImageIndex = 6;
                     Global.itemsIgnore++;
 
                     //optional bookmark checker
-                    if (Global.usList[item.usListIndex].bookmark != "---" && Global.usList[item.usListIndex].checkBookmark)
+                    if (Global.usList[item.usListIndex].bookmark != Global.urlStructStringInit && Global.usList[item.usListIndex].checkBookmark)
                     {
                         listView1.Items[item.listViewIndex].SubItems[1].Text = "Checking bookmark...";
                         bool isFileName = true;
@@ -1007,7 +1007,7 @@ namespace uptodatedl
                         }
                         else
                         {
-                            listView1.Items[item.listViewIndex].SubItems[1].Text = "Up to date";
+                            listView1.Items[item.listViewIndex].SubItems[1].Text = Global.upToDateText;
                         }
                         Global.bookmarkCounter--;
                     }
@@ -1034,20 +1034,20 @@ namespace uptodatedl
                     // A missing Last-Modified is stored as "---", which postItemDownload cannot
                     // parse, so such an item gets the current time and is disabled.
                     cur.fileDate = client.ResponseHeaders["Last-Modified"];
-                    if (cur.fileDate == null) { cur.fileDate = "---"; };
+                    if (cur.fileDate == null) { cur.fileDate = Global.urlStructStringInit; }
                 }
                 catch
                 {
-                    cur.fileDate = "---";
+                    cur.fileDate = Global.urlStructStringInit;
                 }
 
                 //size
                 try
                 {
                     cur.fileSize = client.ResponseHeaders["Content-Length"];                                                
-                    if (cur.fileSize == null) { cur.fileSize = "---"; }
+                    if (cur.fileSize == null) { cur.fileSize = Global.urlStructStringInit; }
                 }
-                catch { cur.fileSize = "---"; }                
+                catch { cur.fileSize = Global.urlStructStringInit; }                
 
                 Global.usList[item.usListIndex] = cur;
 
@@ -1124,7 +1124,7 @@ namespace uptodatedl
                     }
 
 
-                    startStopMainMenu.Text = "Start";
+                    startStopMainMenu.Text = Global.startDownload;
                     tsbStartStop.Image = Properties.Resources.start48;
                     enableDisableMenus(true);
                     timer1.Stop();
@@ -1233,7 +1233,7 @@ namespace uptodatedl
             try
             {
                 // Removes the .utd part; a failure to delete is ignored.
-                File.Delete(getFullFileName(item.usListIndex) + ".utd");
+                File.Delete(getFullFileName(item.usListIndex) + Global.fragmentExt);
             }
             catch { }
         }
@@ -1299,7 +1299,7 @@ namespace uptodatedl
             }
 
             //new move
-            File.Move(fullFileName + ".utd", fullFileName);
+            File.Move(fullFileName + Global.fragmentExt, fullFileName);
             
             DateTime newTime;
             try
@@ -1619,7 +1619,7 @@ namespace uptodatedl
                 int index = getIndex(fileName);
                 string hash = Global.usList[index].hash;
                 // The page is looked up by the stored MD5.
-                Process.Start("https://www.virustotal.com/gui/file/" + hash);
+                Process.Start(Global.virusTotalUrl + hash);
             }
             catch (Exception ex)
             {
