@@ -221,20 +221,20 @@ namespace uptodatedl
             }
 
             // Minimum widths are 150 and 300. A wider first column gets 30 extra for the checkbox.
-            int xw = 150; //first column 150            
-            if (listView1.Columns[0].Width < xw)
+            int minWidth = 150; //first column 150            
+            if (listView1.Columns[0].Width < minWidth)
             {
-                listView1.Columns[0].Width = xw;
+                listView1.Columns[0].Width = minWidth;
             }
             else
             {
                 listView1.Columns[0].Width = listView1.Columns[0].Width + 30; //checkbar
             }
 
-            xw = 300; //second column 300
-            if (listView1.Columns[1].Width < xw)
+            minWidth = 300; //second column 300
+            if (listView1.Columns[1].Width < minWidth)
             {
-                listView1.Columns[1].Width = xw;
+                listView1.Columns[1].Width = minWidth;
             }
 
             listView1.EndUpdate();
@@ -267,14 +267,14 @@ namespace uptodatedl
         /// </summary>
         private void alternateRows()
         {
-            bool xtrue = false;
+            bool isAlternate = false;
             Color alternate = Color.White;
             if (Properties.Settings.Default.darkTheme) {  alternate = Color.FromArgb(44, 44, 44); }
 
             foreach (ListViewItem itm in listView1.Items)
             {
-                if (xtrue) { itm.BackColor = alternate; }
-                xtrue = !xtrue;
+                if (isAlternate) { itm.BackColor = alternate; }
+                isAlternate = !isAlternate;
             }
         }
 
@@ -598,8 +598,8 @@ namespace uptodatedl
             {
                 try
                 {
-                    string ss = Global.convDate(File.GetLastWriteTime(fullFileName).ToString());
-                    fileDateCtxMenu.Text = "File Date: " + ss;
+                    string fileDate = Global.convDate(File.GetLastWriteTime(fullFileName).ToString());
+                    fileDateCtxMenu.Text = "File Date: " + fileDate;
                     fileDateCtxMenu.Visible = true;
                 }
                 catch { fileDateCtxMenu.Visible = false; }
@@ -673,10 +673,10 @@ namespace uptodatedl
         {
             if (text.Length >= maxChar)
             {
-                int Half = maxChar / 2;
-                string fh = text.Substring(0, Half);
-                string sh = text.Substring(text.Length - Half);
-                text = fh + "..." + sh;
+                int half = maxChar / 2;
+                string firstHalf = text.Substring(0, half);
+                string secondHalf = text.Substring(text.Length - half);
+                text = firstHalf + "..." + secondHalf;
             }
             return text;
         }
@@ -952,13 +952,13 @@ namespace uptodatedl
                     try
                     {
                         //getHash for older items, new items have Hash by default
-                        urlStruct tmpHash = Global.usList[item.usListIndex];
+                        urlStruct tmp = Global.usList[item.usListIndex];
                         // A hash shorter than 16 characters counts as absent. It is computed from
                         // the existing local file, because nothing new was downloaded.
-                        if (tmpHash.hash.Length < 16)
+                        if (tmp.hash.Length < 16)
                         {
-                            tmpHash.hash = generateHash(item);
-                            Global.usList[item.usListIndex] = tmpHash;
+                            tmp.hash = generateHash(item);
+                            Global.usList[item.usListIndex] = tmp;
                         }
                     }
                     catch { }
@@ -1152,7 +1152,7 @@ namespace uptodatedl
             startStopMainMenu.Enabled = false;
 
             string oldLabel = toolStripStatusLabel1.Text;
-            string rol = "";
+            string dots = "";
             string circle = '●'.ToString();            
             string midLabel = "  |  " + "Copy Files: " ;
             // With an empty label, the separator is dropped.
@@ -1166,7 +1166,7 @@ namespace uptodatedl
                 // Checked only between files; a copy already running finishes.
                 if (cancelCopy) { break; }
 
-                rol = "";
+                dots = "";
                 try
                 {
                     string folder = getCopyFolder(item.fileName);
@@ -1187,10 +1187,10 @@ namespace uptodatedl
                         Thread.Sleep(200);
                         Application.DoEvents();
 
-                        toolStripStatusLabel1.Text = oldLabel + midLabel + max.ToString() + " / " + counter.ToString() + " " + rol; //label update
-                        rol += circle;
+                        toolStripStatusLabel1.Text = oldLabel + midLabel + max.ToString() + " / " + counter.ToString() + " " + dots; //label update
+                        dots += circle;
                         // Up to 8 dots are shown, then the dots start over.
-                        if (rol.Length > 8) { rol = ""; }
+                        if (dots.Length > 8) { dots = ""; }
                     }
                     // A failed copy shows its error and counts as skipped.
                     if (task.IsFaulted)
@@ -1454,53 +1454,53 @@ namespace uptodatedl
             long totalChange = 0;
 
             //current position info
-            foreach (var dict in Global.byteCounterDict)
+            foreach (var entry in Global.byteCounterDict)
             {
                 try
                 {
                     //process recalculate
-                    if (dict.Value.allBytes == 0) { continue; }
-                    string s1 = "";
+                    if (entry.Value.allBytes == 0) { continue; }
+                    string bytesText = "";
                     int pos;
-                    string ppr;
+                    string progressText;
                     // Above 1,048,576 bytes the counts are shown in KB. For example, 5,242,880
                     // bytes shows as "5,120 KB".
-                    if (dict.Value.currentBytes > 1048576) //MB
+                    if (entry.Value.currentBytes > 1048576) //MB
                     {                       
-                        s1 = (dict.Value.currentBytes / 1024).ToString("N0") + " KB / " + (dict.Value.allBytes / 1024).ToString("N0") + " KB";
+                        bytesText = (entry.Value.currentBytes / 1024).ToString("N0") + " KB / " + (entry.Value.allBytes / 1024).ToString("N0") + " KB";
                     }
                     else //Byte
                     {                        
-                        s1 = dict.Value.currentBytes.ToString("N0") + " byte / " + dict.Value.allBytes.ToString("N0") + " byte";                        
+                        bytesText = entry.Value.currentBytes.ToString("N0") + " byte / " + entry.Value.allBytes.ToString("N0") + " byte";                        
                     }
 
                     // For example, 2,621,440 of 5,242,880 bytes gives 50%. The product is a long,
                     // so it doesn't overflow.
-                    pos = (int)((dict.Value.currentBytes * 100) / dict.Value.allBytes);
-                    ppr = pos.ToString() + "%" + "   " + s1;
-                    listView1.Items[dict.Key.listViewIndex].SubItems[1].Text = ppr;
+                    pos = (int)((entry.Value.currentBytes * 100) / entry.Value.allBytes);
+                    progressText = pos.ToString() + "%" + "   " + bytesText;
+                    listView1.Items[entry.Key.listViewIndex].SubItems[1].Text = progressText;
                 }
                 catch { }
             }
 
             //transfer speed
             var speedDict = new Dictionary<tokenStruct, byteCounterStruct>();
-            foreach (var dict in Global.byteCounterDict)
+            foreach (var entry in Global.byteCounterDict)
             {
-                speedDict.Add(dict.Key, dict.Value);
+                speedDict.Add(entry.Key, entry.Value);
             }
 
             //doesnt run overt running download to stop ex: error on current download
-            foreach (var dict in speedDict)
+            foreach (var entry in speedDict)
             {
                 try
                 {
                     // This is the bytes received since the previous tick, summed over all
                     // transfers.
-                    totalChange += (dict.Value.currentBytes - dict.Value.prevBytes);
-                    var bc = dict.Value;
-                    bc.prevBytes = dict.Value.currentBytes;
-                    Global.byteCounterDict[dict.Key] = bc;
+                    totalChange += (entry.Value.currentBytes - entry.Value.prevBytes);
+                    var bc = entry.Value;
+                    bc.prevBytes = entry.Value.currentBytes;
+                    Global.byteCounterDict[entry.Key] = bc;
                 }
                 catch { }
             }

@@ -205,9 +205,9 @@ namespace uptodatedl
                     File.WriteAllText(dlFolder + "\\ckecksum.md5", checksumStr);
                 }
             }
-            catch (Exception excepiton)
+            catch (Exception exception)
             {
-                MessageBox.Show(excepiton.Message, Application.ProductName + " - Error");
+                MessageBox.Show(exception.Message, Application.ProductName + " - Error");
             }
         }
 
