@@ -1256,9 +1256,7 @@ namespace uptodatedl
             using (var stream = System.IO.File.OpenRead(getFullFileName(item.usListIndex)))
             {
                 var hash = md5.ComputeHash(stream);
-                var res = BitConverter.ToString(hash).Replace("-", "").ToLowerInvariant();
-                stream.Close();
-                return res;
+                return BitConverter.ToString(hash).Replace("-", "").ToLowerInvariant();
             }
         }
 

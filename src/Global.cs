@@ -152,9 +152,9 @@ namespace uptodatedl
                 // A negative value is also below 1024, so it ends up in the bytes branch.
                 if (fileSize < 1024)       //0..1023 bytes
                     fileSizeStr = fileSize.ToString("N0") + " bytes";
-                else if (fileSize < (Int64)1024 * 1024)    //1 ..1 KiB
+                else if (fileSize < 1024 * 1024)    //1 ..1 KiB
                     fileSizeStr = (Convert.ToSingle(fileSize) / 1024).ToString("N2") + " KiB";
-                else if (fileSize < (Int64)1024 * 1024 * 1024)       //1..1 MiB
+                else if (fileSize < 1024 * 1024 * 1024)       //1..1 MiB
                     fileSizeStr = (Convert.ToSingle(fileSize) / 1024 / 1024).ToString("N2") + " MiB";
                 else                                    //...1 GiB
                     fileSizeStr = (Convert.ToSingle(fileSize) / 1024 / 1024 / 1024).ToString("N2") + " GiB";

@@ -634,7 +634,7 @@ namespace uptodatedl
                     listView.Columns[columnCount - 1].Width = listView.Width + listView.Columns[columnCount - 1].Width - columnSum - offset;
                 }
             }
-            catch { };
+            catch { }
         }
 
         //--------------------------------------------------------------------------
@@ -754,7 +754,7 @@ namespace uptodatedl
         //--------------------------------------------------------------------------
         private static Rectangle getWindowRect(IntPtr handle)
         {
-            Theme.RECT rctE;
+            RECT rctE;
             // The return value is ignored. If the call fails, rctE still holds zeros, which gives
             // an empty rectangle.
             GetWindowRect(handle, out rctE);// Function: GetWindowRect
